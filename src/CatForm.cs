@@ -93,20 +93,17 @@ public partial class CatForm : Form
         {
             try
             {
-                // Stops once the counter passes 2, so only the leading fields of each read are
-                // examined.
-                if (counter > 2)
+                // Stops once the counter passes 3, so only the four replies of one poll (IF, PC, MD,
+                // RM) are examined.
+                if (counter > 3)
                 {
                     break;
                 }
 
-                // The counter advances here, so the checks below in the same pass look at the next
-                // field.
-                if (dataArray[counter++].StartsWith("PC"))
+                if (dataArray[counter].StartsWith("PC"))
                 {
                     // Strips the prefix and the leading zeros, so a reply such as "PC050" shows as
-                    // "50 Watt". The counter has already moved past the field that started with
-                    // "PC".
+                    // "50 Watt".
                     dataArray[counter] = dataArray[counter].Replace("PC", "").Replace("?", "").Replace(";", "").TrimStart('0') + " Watt";
 
                     this.Invoke(new MethodInvoker(() =>
@@ -154,6 +151,11 @@ public partial class CatForm : Form
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                // Every check of one pass looks at the same field; the next pass takes the next.
+                counter++;
             }
         }
     }

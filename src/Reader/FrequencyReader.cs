@@ -33,7 +33,7 @@ namespace Cat_Commander.Reader
             }
             else if (IFstring.Length == 5)
             {
-                IFstring = IFstring.Insert(2, ".");
+                IFstring = IFstring.Insert(3, ".");
                 return IFstring;
             }
             else if (IFstring.Length == 4)
