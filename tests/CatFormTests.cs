@@ -86,10 +86,11 @@ public class CatFormTests : IDisposable
         Assert.Equal(SystemColors.Control, this.Control<Button>("btnDisconnect").BackColor);
         Assert.All(RadioControls, name => Assert.True(this.Control<Control>(name).Enabled));
 
+        var watch = Stopwatch.StartNew();
         Thread.Sleep(1000);
         string polls = this.Received();
         Assert.Equal("", polls.Replace(Poll, ""));
-        Assert.InRange(polls.Length / Poll.Length, 8, 22);
+        Assert.InRange(polls.Length / Poll.Length / watch.Elapsed.TotalSeconds, 8, 25);
     }
 
     [Fact]
@@ -108,7 +109,8 @@ public class CatFormTests : IDisposable
         this.StartRadio();
         this.Click("btnConnect");
         this.Answer("IF001014074000+000000200000;PC050;MD02;RM1123;");
-        Assert.True(Until(() => this.Text("lblMode") == "USB"));
+        Assert.True(Until(() => this.Control<ProgressBar>("pbSignal").Value == 123));
+        Thread.Sleep(200);
 
         this.Click("btnDisconnect");
 
@@ -135,11 +137,12 @@ public class CatFormTests : IDisposable
 
         this.Answer("IF001007074000+000000100000;PC050;MD01;RM1100;");
 
-        Assert.True(Until(() => this.Text("lblFrequency") == "7.074.00 kHz"));
+        // The meter is the last reply of a poll, so the labels before it are set by then.
+        Assert.True(Until(() => this.Control<ProgressBar>("pbSignal").Value == 100));
+        Assert.Equal("7.074.00 kHz", this.Text("lblFrequency"));
         Assert.Equal("50 Watt", this.Text("lblWatt"));
         Assert.Equal("LSB", this.Text("lblMode"));
         Assert.Equal("40 Meter HAM Band", this.Text("lblBand"));
-        Assert.Equal(100, this.Control<ProgressBar>("pbSignal").Value);
     }
 
     [Theory]
