@@ -9,10 +9,10 @@ socat pty,raw,echo=0,link="$ports/cat" pty,raw,echo=0,link="$ports/radio" &
 trap 'kill $(jobs -p) 2>/dev/null; rm -rf "$ports"' EXIT
 while [ ! -e "$ports/radio" ]; do sleep 0.1; done
 mono stubs/Radio/bin/Debug/net48/Radio.exe "$ports/radio" &
-config=src/bin/Debug/net48/Cat_Commander.exe.config
-sed -i "s|key=\"com-port\" value=\"[^\"]*\"|key=\"com-port\" value=\"$ports/cat\"|" "$config"
+program=src/bin/Debug/net48/Cat_Commander.exe
+sed -i "s|key=\"com-port\" value=\"[^\"]*\"|key=\"com-port\" value=\"$ports/cat\"|" "$program.config"
 if [ -n "$DISPLAY" ]; then
-    mono src/bin/Debug/net48/Cat_Commander.exe
+    mono "$program"
 else
-    xvfb-run -a mono src/bin/Debug/net48/Cat_Commander.exe
+    xvfb-run -a mono "$program"
 fi

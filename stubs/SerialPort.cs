@@ -57,7 +57,8 @@ internal class SerialPort
 
     /// <summary>
     /// The reading thread sees the session end within one poll and releases the device itself, so
-    /// no event is raised after Close and the port can be opened again at once.
+    /// it raises no new event after Close (one already under way runs on) and the port can be
+    /// opened again at once.
     /// </summary>
     public void Close()
     {

@@ -21,6 +21,8 @@ public class CatFormTests : IDisposable
         "btnOn", "btn_off", "btnBandDown", "btnBandUp", "btnAM", "btnFM", "btnLSB", "btnUsb",
     };
 
+    private static readonly string[] ReadingLabels = { "lblFrequency", "lblWatt", "lblMode", "lblBand" };
+
     private static readonly string CatPort = ConfigurationManager.AppSettings["com-port"];
     private static readonly string RadioPort = CatPort + "-radio";
 
@@ -62,8 +64,8 @@ public class CatFormTests : IDisposable
     public void Start_ShowsDisconnectRedControlsDisabledAndNoReadings()
     {
         Assert.Equal(Color.Red, this.Control<Button>("btnDisconnect").BackColor);
-        Assert.All(RadioControls, name => Assert.False(this.Control<Control>(name).Enabled));
-        Assert.All(new[] { "lblFrequency", "lblWatt", "lblMode", "lblBand" }, name => Assert.Equal("- - -", this.Text(name)));
+        this.AssertRadioControlsEnabled(false);
+        Assert.All(ReadingLabels, name => Assert.Equal("- - -", this.Text(name)));
     }
 
     [Fact]
@@ -84,7 +86,7 @@ public class CatFormTests : IDisposable
 
         Assert.Equal(Color.Green, this.Control<Button>("btnConnect").BackColor);
         Assert.Equal(SystemColors.Control, this.Control<Button>("btnDisconnect").BackColor);
-        Assert.All(RadioControls, name => Assert.True(this.Control<Control>(name).Enabled));
+        this.AssertRadioControlsEnabled(true);
 
         var watch = Stopwatch.StartNew();
         Thread.Sleep(1000);
@@ -100,7 +102,7 @@ public class CatFormTests : IDisposable
         this.Click("btnConnect");
 
         Assert.NotEqual(Color.Green, this.Control<Button>("btnConnect").BackColor);
-        Assert.All(RadioControls, name => Assert.False(this.Control<Control>(name).Enabled));
+        this.AssertRadioControlsEnabled(false);
     }
 
     [Fact]
@@ -115,8 +117,8 @@ public class CatFormTests : IDisposable
         this.Click("btnDisconnect");
 
         Assert.Equal(Color.Red, this.Control<Button>("btnDisconnect").BackColor);
-        Assert.All(RadioControls, name => Assert.False(this.Control<Control>(name).Enabled));
-        Assert.All(new[] { "lblFrequency", "lblWatt", "lblMode", "lblBand" }, name => Assert.Equal("- - -", this.Text(name)));
+        this.AssertRadioControlsEnabled(false);
+        Assert.All(ReadingLabels, name => Assert.Equal("- - -", this.Text(name)));
         Assert.Equal(0, this.Control<ProgressBar>("pbSignal").Value);
         Thread.Sleep(200);
         int before = this.Received().Length;
@@ -125,7 +127,7 @@ public class CatFormTests : IDisposable
 
         this.Click("btnConnect");
 
-        Assert.All(RadioControls, name => Assert.True(this.Control<Control>(name).Enabled));
+        this.AssertRadioControlsEnabled(true);
         Assert.True(Until(() => this.Received().Contains(Poll)));
     }
 
@@ -201,6 +203,11 @@ public class CatFormTests : IDisposable
     {
         this.received.Append(this.radio.ReadExisting());
         return this.received.ToString();
+    }
+
+    private void AssertRadioControlsEnabled(bool enabled)
+    {
+        Assert.All(RadioControls, name => Assert.Equal(enabled, this.Control<Control>(name).Enabled));
     }
 
     private T Control<T>(string name)
