@@ -9,6 +9,7 @@ public partial class CatForm : Form
     private FrequencyReader frequencyReader = new FrequencyReader();
     private ModeReader modeReader = new ModeReader();
     private BandReader bandReader = new BandReader();
+    private string cutReply = "";
 
     public CatForm()
     {
@@ -81,9 +82,11 @@ public partial class CatForm : Form
     /// </summary>
     private void _serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
     {
-        // ReadExisting returns whatever has arrived so far, so a reply can be cut mid-field at
-        // either end of the string.
-        string indata = this._serialPort.ReadExisting();
+        // ReadExisting returns whatever has arrived so far, so a reply can be cut mid-field. The cut
+        // tail after the last ';' is kept and put in front of the next read.
+        string indata = this.cutReply + this._serialPort.ReadExisting();
+        this.cutReply = indata.Substring(indata.LastIndexOf(';') + 1);
+        indata = indata.Substring(0, indata.Length - this.cutReply.Length);
 
         var dataArray = indata.Split(';');
         int counter = 0;
@@ -167,6 +170,7 @@ public partial class CatForm : Form
             // Open throws if the configured port is missing or busy. The catch then skips the
             // lines below, so the controls stay disabled.
             this._serialPort.Open();
+            this.cutReply = "";
             this.btnConnect.BackColor = Color.Green;
             this.btnDisconnect.BackColor = Color.Empty;
 
