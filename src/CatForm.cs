@@ -48,7 +48,7 @@ public partial class CatForm : Form
     /// System.Timers callbacks run on a pool thread, so the label is set through Invoke. Exceptions
     /// are ignored, for example when the form is already disposed.
     /// </summary>
-    private void _timerDisplayTime_Elapsed(object? sender, System.Timers.ElapsedEventArgs e)
+    private void _timerDisplayTime_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
     {
         try
         {
@@ -66,7 +66,7 @@ public partial class CatForm : Form
     /// Polls frequency, power, mode and meter with a single write every 50 ms while the port is
     /// open. Nothing is sent while the port is closed.
     /// </summary>
-    private void OnTimerEvent(object? sender, System.Timers.ElapsedEventArgs e)
+    private void OnTimerEvent(object sender, System.Timers.ElapsedEventArgs e)
     {
         if (this._serialPort.IsOpen)
         {
