@@ -21,13 +21,10 @@ public partial class CatForm : Form
             PortName = System.Configuration.ConfigurationManager.AppSettings["com-port"],
             DataBits = 8,
             StopBits = StopBits.Two,
-            Parity = System.IO.Ports.Parity.None,
+            Parity = Parity.None,
             Handshake = Handshake.RequestToSend,
-            ReceivedBytesThreshold = 6
+            ReceivedBytesThreshold = 100
         };
-        // This replaces the 6 set in the initializer, so DataReceived fires only once 100 bytes
-        // are buffered.
-        this._serialPort.ReceivedBytesThreshold = 100;
 
         this._serialPort.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this._serialPort_DataReceived);
 
