@@ -1,10 +1,8 @@
-using System;
-
 namespace Cat_Commander.Reader
 {
     public class FrequencyReader
     {
-        public String ExtractFrequency(string data)
+        public string ExtractFrequency(string data)
         {
             // Throws if the reply has no '+', because IndexOf returns -1 and Substring rejects a
             // negative length.
