@@ -55,7 +55,7 @@ namespace Cat_Commander.Reader
                 return "11 Meter CB Band";
             }
 
-            //Band reader
+            // Broadcast bands
 
             else if (freqNum >= 0.525000 && freqNum <= 1.705000)
             {

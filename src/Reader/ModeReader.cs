@@ -8,7 +8,7 @@ namespace Cat_Commander.Reader
         /// </summary>
         public string ReadMode(string data)
         {
-            //actaul packet is like this: MD05;
+            //actual packet is like this: MD05;
             string Result = "";
             if (data == "MD01")
             {
